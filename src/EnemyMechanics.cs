@@ -52,8 +52,8 @@ public class EnemyMechanics : MonoBehaviour
 
     void Start()
     {
-        // Blood is spawned only when this is 1, and the default 0 turns it off.
-        bloodEnable = PlayerPrefs.GetInt("bloodEnable", 0);
+        // Blood is spawned only when this is 1; the default 1 matches the menu's Show Blood toggle.
+        bloodEnable = PlayerPrefs.GetInt("bloodEnable", 1);
         burnPoint.SetActive(false);
         burnTime = 0;
         for (int i = 0; i < 100; i++)

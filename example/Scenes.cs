@@ -110,11 +110,11 @@ public static class Scenes
 
         var enemy = Make("Enemy", null, typeof(AudioSource), typeof(Animator), typeof(NavMeshAgent), typeof(CapsuleCollider));
         enemy.tag = "EnemyClub";
-        enemy.transform.position = new Vector3(0, 0, 10);
         enemy.GetComponent<NavMeshAgent>().speed = 4;
         Make("ProjectilePoint", enemy);
         Make("BloodPoint", enemy);
         Make("Model", enemy, typeof(Animator)).GetComponent<Animator>().avatar = new Avatar();
+        enemy.transform.position = new Vector3(0, 0, 10);
         var mechanics = enemy.AddComponent<EnemyMechanics>();
         mechanics.Health = 10;
         mechanics.attackSpeed = 1;

@@ -8,7 +8,7 @@ using UnityEngine.Purchasing;
 public class Purchaser : MonoBehaviour, IStoreListener
 {
     public static Purchaser Instanca;
-    public static string noAdsProductId = "noads";
+    private const string noAdsProductId = "noads";
     private IStoreController storeController;
 
     void Awake()

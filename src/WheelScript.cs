@@ -7,7 +7,7 @@ using UnityEngine;
 public class WheelScript : MonoBehaviour
 {
     public string rewardKey;
-    public float spinSpeed = 720f;
+    private float spinSpeed = 720f;
     public bool isFinished;
     private bool isSpinning;
     private float angle;

@@ -250,8 +250,17 @@ public class MenuTests : SceneTest
     [Fact]
     public void CaptionsFollowTheLanguage()
     {
-        StartMenu("ja-JP");
+        CultureInfo.CurrentUICulture = new CultureInfo("ja-JP");
+        scene = Scenes.BuildMenu();
+        menu = scene["Menu"].GetComponent<MainMenu>();
+        // Made after the menu, on a screen that the menu's Start closes in the same frame.
+        var perkBox = new GameObject("PerkBox", typeof(Text), typeof(Language));
+        perkBox.transform.SetParent(scene["PerkScreen"].transform);
+        Host.Frame();
         Assert.Equal("ゲームをスタート", Caption("NewGameButton"));
+        menu.ButtonSystem(0);
+        Host.Frame();
+        Assert.Equal("パルクボックス", perkBox.GetComponent<Text>().text);
         Assert.Equal("世界的得点", Caption("LeaderboardsButton"));
         menu.ButtonSystem(6);
         Host.Frame();

@@ -108,19 +108,7 @@ public static class Scenes
         Joystick("MoveBase").AddComponent<MoveJoystick>();
         Make("SpawnPoints", null, typeof(WaveSpawner)).GetComponent<WaveSpawner>().nextWave = 3;
 
-        var enemy = Make("Enemy", null, typeof(AudioSource), typeof(Animator), typeof(NavMeshAgent), typeof(CapsuleCollider));
-        enemy.tag = "EnemyClub";
-        enemy.GetComponent<NavMeshAgent>().speed = 4;
-        Make("ProjectilePoint", enemy);
-        Make("BloodPoint", enemy);
-        Make("Model", enemy, typeof(Animator)).GetComponent<Animator>().avatar = new Avatar();
-        enemy.transform.position = new Vector3(0, 0, 10);
-        var mechanics = enemy.AddComponent<EnemyMechanics>();
-        mechanics.Health = 10;
-        mechanics.attackSpeed = 1;
-        mechanics.deathSounds = new[] { new AudioClip() };
-        mechanics.tauntSounds = new[] { new AudioClip() };
-        mechanics.burnPoint = Make("BurnPoint", enemy);
+        Enemy("Enemy", new Vector3(0, 0, 10));
 
         var weapon = Make("Weapon", player, typeof(WeaponSpecs));
         Make("Laser", weapon, typeof(LineRenderer), typeof(LaserScript));
@@ -133,5 +121,24 @@ public static class Scenes
         var music = Make("Music", null, typeof(AudioSource), typeof(DeleteObject));
         SetField(music.GetComponent<DeleteObject>(), "maxParticle", 5);
         return built;
+    }
+
+    /// <summary>An enemy as its prefab gives it: child 0 places projectiles, child 1 blood.</summary>
+    public static GameObject Enemy(string name, Vector3 position)
+    {
+        var enemy = Make(name, null, typeof(AudioSource), typeof(Animator), typeof(NavMeshAgent), typeof(CapsuleCollider));
+        enemy.tag = "EnemyClub";
+        enemy.GetComponent<NavMeshAgent>().speed = 4;
+        Make("ProjectilePoint", enemy);
+        Make("BloodPoint", enemy);
+        Make("Model", enemy, typeof(Animator)).GetComponent<Animator>().avatar = new Avatar();
+        enemy.transform.position = position;
+        var mechanics = enemy.AddComponent<EnemyMechanics>();
+        mechanics.Health = 10;
+        mechanics.attackSpeed = 1;
+        mechanics.deathSounds = new[] { new AudioClip() };
+        mechanics.tauntSounds = new[] { new AudioClip() };
+        mechanics.burnPoint = Make("BurnPoint", enemy);
+        return enemy;
     }
 }

@@ -36,7 +36,7 @@ public class Closest : MonoBehaviour
             enemyVector = new Vector3(enemyVector.x, 0, enemyVector.z);
 
 
-            if (Vector3.Angle(enemyVector, FireJoy.inputvector) <= 20)
+            if (FireJoy.inputvector.magnitude > 0 && Vector3.Angle(enemyVector, FireJoy.inputvector) <= 20)
             {
                 player.transform.LookAt(new Vector3(target.position.x, player.transform.position.y, target.position.z));
             }
@@ -48,7 +48,7 @@ public class Closest : MonoBehaviour
     }
     void OnTriggerEnter(Collider other)
     {
-        if (!enemys.Contains(other.GetComponent<Transform>()))
+        if (other.GetComponent<EnemyMechanics>() != null && !enemys.Contains(other.GetComponent<Transform>()))
         {
             enemys.Add(other.GetComponent<Transform>());
         }

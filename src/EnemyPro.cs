@@ -18,9 +18,9 @@ public class EnemyPro : MonoBehaviour
 
     void FixedUpdate()
     {
-        // A new Destroyed call is queued every physics step, so the projectile is removed about
-        // 0.007 s after its first step.
-        Invoke("Destroyed", 0.007f);
+        // A new Destroyed call is queued every physics step, so the projectile is removed 0.7 s
+        // after its first step.
+        Invoke("Destroyed", 0.7f);
     }
 
     /// <summary>

@@ -22,7 +22,8 @@ public class LaserScript : MonoBehaviour {
 	{
    	
 		RaycastHit hit;
-		if(Physics.Raycast(transform.position, transform.forward, out hit))
+		// A miss leaves hit without a collider, so the last branch draws the long beam.
+		Physics.Raycast(transform.position, transform.forward, out hit);
         {
 			// Beam collapses to almost nothing while firevector is at or above esik, or while
 			// either fire-stick axis is exactly zero.

@@ -24,8 +24,8 @@ public class MuzzleFlash : MonoBehaviour {
             spriteRenderers[i].sprite = flashSprites[flashSprintIndex];
 		}
 
-		// Hide after flashTime seconds; activating again before then schedules one more
-		// Deactivate.
+		// Hide after flashTime seconds; activating again before then starts the wait anew.
+		CancelInvoke("Deactivate");
 		Invoke("Deactivate",flashTime);
 	}
 	public void Deactivate()

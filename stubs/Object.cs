@@ -113,5 +113,6 @@ namespace UnityEngine
         internal bool started;
 
         public void Invoke(string methodName, float time) => Host.invokes.Add((this, methodName, Time.time + time));
+        public void CancelInvoke(string methodName) => Host.invokes.RemoveAll(c => c.behaviour == this && c.method == methodName);
     }
 }

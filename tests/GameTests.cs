@@ -155,7 +155,7 @@ public class GameTests : SceneTest
     }
 
     [Fact]
-    public void ProjectileIsRemovedAfterItsShortLifeOrAnyCollision()
+    public void ProjectileIsRemovedAfterItsLifeOrAnyCollision()
     {
         StartGame();
         var missed = new GameObject("Missed", typeof(Rigidbody), typeof(EnemyPro));
@@ -163,8 +163,9 @@ public class GameTests : SceneTest
         blocked.SendMessage("OnCollisionEnter", new Collision(scene["Enemy"]));
         Host.Frame();
         Assert.False(blocked);
+        Host.Frame(34);
         Assert.True(missed);
-        Host.Frame();
+        Host.Frame(2);
         Assert.False(missed);
         Assert.Equal(100, player.Health);
     }
@@ -207,11 +208,14 @@ public class GameTests : SceneTest
     public void AimAssistTurnsThePlayerToTheNearestEnemyOnlyWhenTheStickPointsAtIt()
     {
         StartGame();
-        var near = new GameObject("Near", typeof(CapsuleCollider));
-        near.transform.position = new Vector3(5, 0, 0);
+        var near = Scenes.Enemy("Near", new Vector3(5, 0, 0));
+        var wall = new GameObject("Wall", typeof(CapsuleCollider));
+        wall.transform.position = new Vector3(0, 0, 2);
         var aim = scene["AimAssist"];
         aim.SendMessage("OnTriggerEnter", scene["Enemy"].GetComponent<Collider>());
         aim.SendMessage("OnTriggerEnter", near.GetComponent<Collider>());
+        aim.SendMessage("OnTriggerEnter", wall.GetComponent<Collider>());
+        aim.SendMessage("OnTriggerStay", wall.GetComponent<Collider>());
         var stick = scene["FireBase"].GetComponent<FireJoystick>();
 
         stick.OnDrag(Touch(100, 200));
@@ -224,6 +228,10 @@ public class GameTests : SceneTest
         Assert.Equal(1, scene["Player"].transform.forward.x, 4);
 
         aim.SendMessage("OnTriggerExit", near.GetComponent<Collider>());
+        stick.OnPointerUp(Touch(200, 115));
+        Host.Frame();
+        Assert.Equal(1, scene["Player"].transform.forward.x, 4);
+
         enemy.isDeath = true;
         aim.SendMessage("OnTriggerStay", scene["Enemy"].GetComponent<Collider>());
         Host.Frame();
@@ -263,7 +271,7 @@ public class GameTests : SceneTest
     }
 
     [Fact]
-    public void LaserReachesTheEnemyWhileAimingAndCollapsesOtherwise()
+    public void LaserReachesTheEnemyOrFarOnAMissWhileAimingAndCollapsesOtherwise()
     {
         StartGame();
         var laser = scene["Laser"].GetComponent<LineRenderer>();
@@ -282,6 +290,11 @@ public class GameTests : SceneTest
         stick.OnDrag(Touch(100, 150));
         Host.Frame();
         Assert.Equal(0.001f, laser.GetPosition(1).z);
+
+        stick.OnDrag(Touch(150, 150));
+        laser.transform.rotation = Quaternion.Euler(0, 180, 0);
+        Host.Frame();
+        Assert.Equal(2000, laser.GetPosition(1).z);
     }
 
     [Fact]

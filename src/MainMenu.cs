@@ -469,7 +469,7 @@ public class MainMenu : MonoBehaviour {
 
 		if (button == 15) //reklamsız satın al button
 		{
-		Purchaser.Instanca.BuyNoAds();
+		Purchaser.Instance.BuyNoAds();
 		}
 
 		if (button == 16) //leaderstats

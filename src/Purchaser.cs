@@ -7,13 +7,13 @@ using UnityEngine.Purchasing;
 /// </summary>
 public class Purchaser : MonoBehaviour, IStoreListener
 {
-    public static Purchaser Instanca;
+    public static Purchaser Instance;
     private const string noAdsProductId = "noads";
     private IStoreController storeController;
 
     void Awake()
     {
-        Instanca = this;
+        Instance = this;
     }
 
     void Start()

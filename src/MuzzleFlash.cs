@@ -18,10 +18,10 @@ public class MuzzleFlash : MonoBehaviour {
 
 		// Random.Range with ints excludes the upper bound, so any index is valid; an empty
 		// flashSprites throws.
-		int flashSprintIndex = Random.Range(0,flashSprites.Length);
+		int flashSpriteIndex = Random.Range(0,flashSprites.Length);
 		for (int i = 0; i < spriteRenderers.Length; i++)
 		{
-            spriteRenderers[i].sprite = flashSprites[flashSprintIndex];
+            spriteRenderers[i].sprite = flashSprites[flashSpriteIndex];
 		}
 
 		// Hide after flashTime seconds; activating again before then starts the wait anew.

@@ -11,9 +11,7 @@ public class DeleteObject : MonoBehaviour
     {
         cM = GameObject.Find("Player").GetComponent<CharacterMove>();
         source = gameObject.GetComponent<AudioSource>();
-        float sound;
-        sound = PlayerPrefs.GetFloat("musicVolume", 0.5f);
-        source.volume = sound;
+        source.volume = PlayerPrefs.GetFloat("musicVolume", 0.5f);
 
     }
 

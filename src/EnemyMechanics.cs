@@ -268,19 +268,19 @@ public class EnemyMechanics : MonoBehaviour
                 int rate = intBag.Next();
                 if (rate < 25)
                 {
-                    var bloodObject = (GameObject)Instantiate(Resources.Load("bloodProject0"), bloodTransform.position, bloodTransform.rotation * Quaternion.Euler(139.0f, 0, 0));
+                    Instantiate(Resources.Load("bloodProject0"), bloodTransform.position, bloodTransform.rotation * Quaternion.Euler(139.0f, 0, 0));
                 }
                 else if (rate < 50)
                 {
-                    var bloodObject = (GameObject)Instantiate(Resources.Load("bloodProject1"), bloodTransform.position, bloodTransform.rotation * Quaternion.Euler(139.0f, 0, 0));
+                    Instantiate(Resources.Load("bloodProject1"), bloodTransform.position, bloodTransform.rotation * Quaternion.Euler(139.0f, 0, 0));
                 }
                 else if (rate < 75)
                 {
-                    var bloodObject = (GameObject)Instantiate(Resources.Load("bloodProject2"), bloodTransform.position, bloodTransform.rotation * Quaternion.Euler(139.0f, 0, 0));
+                    Instantiate(Resources.Load("bloodProject2"), bloodTransform.position, bloodTransform.rotation * Quaternion.Euler(139.0f, 0, 0));
                 }
                 else if (rate < 100)
                 {
-                    var bloodObject = (GameObject)Instantiate(Resources.Load("bloodProject3"), bloodTransform.position, bloodTransform.rotation * Quaternion.Euler(139.0f, 0, 0));
+                    Instantiate(Resources.Load("bloodProject3"), bloodTransform.position, bloodTransform.rotation * Quaternion.Euler(139.0f, 0, 0));
                 }
             }
             Health -= amount;
@@ -337,27 +337,27 @@ public class EnemyMechanics : MonoBehaviour
     {
         if (tag == "EnemyClub")
         {
-            var shootProjectile = (GameObject)Instantiate(Resources.Load("ClubProjectile"), Projectiletransform.position, Projectiletransform.rotation);
+            Instantiate(Resources.Load("ClubProjectile"), Projectiletransform.position, Projectiletransform.rotation);
         }
         else if (tag == "EnemyKnife")
         {
-            var shootProjectile = (GameObject)Instantiate(Resources.Load("KnifeProjectile"), Projectiletransform.position, Projectiletransform.rotation);
+            Instantiate(Resources.Load("KnifeProjectile"), Projectiletransform.position, Projectiletransform.rotation);
         }
         else if (tag == "EnemyMuscleClub")
         {
-            var shootProjectile = (GameObject)Instantiate(Resources.Load("MuscleClubProjectile"), Projectiletransform.position, Projectiletransform.rotation);
+            Instantiate(Resources.Load("MuscleClubProjectile"), Projectiletransform.position, Projectiletransform.rotation);
         }
         else if (tag == "EnemyFattyPunch")
         {
-            var shootProjectile = (GameObject)Instantiate(Resources.Load("PunchProjectile"), Projectiletransform.position, Projectiletransform.rotation);
+            Instantiate(Resources.Load("PunchProjectile"), Projectiletransform.position, Projectiletransform.rotation);
         }
         else if (tag == "EnemyDog")
         {
-            var shootProjectile = (GameObject)Instantiate(Resources.Load("DogProjectile"), Projectiletransform.position, Projectiletransform.rotation);
+            Instantiate(Resources.Load("DogProjectile"), Projectiletransform.position, Projectiletransform.rotation);
         }
         else if (tag == "EnemyMuscleKnife")
         {
-            var shootProjectile = (GameObject)Instantiate(Resources.Load("MuscleKnifeProjectile"), Projectiletransform.position, Projectiletransform.rotation);
+            Instantiate(Resources.Load("MuscleKnifeProjectile"), Projectiletransform.position, Projectiletransform.rotation);
         }
     }
 
@@ -378,82 +378,82 @@ public class EnemyMechanics : MonoBehaviour
             {
                 if (random < healthdroprate + rateUpHeal)//0,1,2,3 => %4
                 {
-                    var pickup = (GameObject)Instantiate(Resources.Load("HealthPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
+                    Instantiate(Resources.Load("HealthPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
                 }
                 else if (random < (healthdroprate + 4) + rateUpHeal + rateUpWeapon)//4,5,6,7 => %4
                 {
-                    var pickup = (GameObject)Instantiate(Resources.Load("m4Pickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
+                    Instantiate(Resources.Load("m4Pickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
                 }
             }
             else if (tag == "EnemyDog")
             {
                 if (random < healthdroprate + rateUpHeal)//0,1,2,3 => %4
                 {
-                    var pickup = (GameObject)Instantiate(Resources.Load("HealthPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
+                    Instantiate(Resources.Load("HealthPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
                 }
                 else if (random < (healthdroprate + 4) + rateUpHeal + rateUpWeapon)//4,5,6,7 => %4
                 {
-                    var pickup = (GameObject)Instantiate(Resources.Load("m4Pickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
+                    Instantiate(Resources.Load("m4Pickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
                 }
                 else if (random < (healthdroprate + 7) + rateUpHeal + (rateUpWeapon * 2))//8,9,10 => %3
                 {
-                    var pickup = (GameObject)Instantiate(Resources.Load("shotgunPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
+                    Instantiate(Resources.Load("shotgunPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
                 }
             }
             else if (tag == "EnemyFattyPunch")
             {
                 if (random < healthdroprate + rateUpHeal)//0,1,2,3 => %4
                 {
-                    var pickup = (GameObject)Instantiate(Resources.Load("HealthPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
+                    Instantiate(Resources.Load("HealthPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
                 }
                 else if (random < (healthdroprate + 1) + rateUpHeal + rateUpWeapon)//4 => %1
                 {
-                    var pickup = (GameObject)Instantiate(Resources.Load("FlamethrowerPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
+                    Instantiate(Resources.Load("FlamethrowerPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
                 }
                 else if (random < (healthdroprate + 2) + rateUpHeal + (rateUpWeapon * 2))//5 => %1
                 {
-                    var pickup = (GameObject)Instantiate(Resources.Load("RPGPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
+                    Instantiate(Resources.Load("RPGPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
                 }
             }
             else if (tag == "EnemyMuscleClub")
             {
                 if (random < healthdroprate + rateUpHeal)//0,1,2,3 => %4
                 {
-                    var pickup = (GameObject)Instantiate(Resources.Load("HealthPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
+                    Instantiate(Resources.Load("HealthPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
                 }
                 else if (random < (healthdroprate + 2) + rateUpHeal + rateUpWeapon)//4,5 => %2
                 {
-                    var pickup = (GameObject)Instantiate(Resources.Load("minigunPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
+                    Instantiate(Resources.Load("minigunPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
                 }
                 else if (random < (healthdroprate + 4) + rateUpHeal + (rateUpWeapon * 2))//6,7 => %2
                 {
-                    var pickup = (GameObject)Instantiate(Resources.Load("shotgunPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
+                    Instantiate(Resources.Load("shotgunPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
                 }
             }
             else if (tag == "EnemyKnife")
             {
                 if (random < healthdroprate + rateUpHeal)//0,1,2,3 => %4
                 {
-                    var pickup = (GameObject)Instantiate(Resources.Load("HealthPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
+                    Instantiate(Resources.Load("HealthPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
                 }
                 else if (random < (healthdroprate + 4) + rateUpHeal + rateUpWeapon)//4,5,6,7 => %4
                 {
-                    var pickup = (GameObject)Instantiate(Resources.Load("m4Pickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
+                    Instantiate(Resources.Load("m4Pickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
                 }
             }
             else if (tag == "EnemyMuscleKnife")
             {
                 if (random < healthdroprate + rateUpHeal)//0,1,2,3 => %4
                 {
-                    var pickup = (GameObject)Instantiate(Resources.Load("HealthPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
+                    Instantiate(Resources.Load("HealthPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
                 }
                 else if (random < (healthdroprate + 2) + rateUpHeal + rateUpWeapon)//4,5 => %2
                 {
-                    var pickup = (GameObject)Instantiate(Resources.Load("minigunPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
+                    Instantiate(Resources.Load("minigunPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
                 }
                 else if (random < (healthdroprate + 4) + rateUpHeal + (rateUpWeapon * 2))//6,7 => %2
                 {
-                    var pickup = (GameObject)Instantiate(Resources.Load("shotgunPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
+                    Instantiate(Resources.Load("shotgunPickup"), new Vector3(Projectiletransform.position.x, Projectiletransform.position.y + 1f, Projectiletransform.position.z), Projectiletransform.rotation);
                 }
             }
             // Later calls never drop again.
